@@ -26,6 +26,18 @@ namespace BelbeVex
                                  ParentForm.Location.Y);
         }
 
+        protected override bool ShowWithoutActivation
+        {
+            get { return true; }
+        }
+
+        protected void ShowInactiveTopmost()
+        {
+            // Shown above other windows without taking the focus from the parent.
+            TopMost = true;
+            Show();
+        }
+
         protected void SetText(string text)
         {
             delvingInfoTextBox.Text = text;
