@@ -67,16 +67,17 @@ namespace BelbeVex.Tests
             Form parent = NewParent(100, 50, 800, 600);
             DelvingInfo.SetParentForm(parent);
             DelvingInfo.ShowWindow();
+            DelvingInfo window = OpenWindows().Single();
 
             parent.Location = new Point(200, 70);
             parent.Size = new Size(500, 400);
-            Assert.Equal(new Point(700, 70), OpenWindows().Single().Location);
-            Assert.Equal(400, OpenWindows().Single().Height);
+            Assert.Equal(new Point(700, 70), window.Location);
+            Assert.Equal(400, window.Height);
 
             Form other = NewParent(0, 0, 300, 300);
             DelvingInfo.SetParentForm(other);
             parent.Location = new Point(10, 10);
-            Assert.Equal(new Point(700, 70), OpenWindows().Single().Location);
+            Assert.Equal(new Point(700, 70), window.Location);
         }
 
         [Fact]
